@@ -51,7 +51,10 @@ namespace Tests
             Assert.Equal(0.01, m.proc(7000, 1));
             Assert.Equal(0.05, m.proc(32000, 1));
             Assert.Equal(0.2, m.proc(119999, 1));
-            Assert.Equal(0, m.proc(5000, 1));
+            Assert.Equal(0.02, m.proc(10000, 1));
+            Assert.Equal(0.03, m.proc(17000, 1));
+            Assert.Equal(0.06, m.proc(37000, 1));
+            Assert.Equal(0.08, m.proc(52000, 1));
             Assert.Equal(0, m.proc(150000, 1));
         }
     }
