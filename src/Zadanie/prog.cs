@@ -11,13 +11,13 @@ namespace Zadanie
             try
             {
                 Console.WriteLine("Введите вклад");
-                double a = double.Parse(Console.ReadLine());
+                double vklad = double.Parse(Console.ReadLine());
                 Console.WriteLine("Введите время вклада");
-                int b = int.Parse(Console.ReadLine());
+                int vrema = int.Parse(Console.ReadLine());
                 metodi c = new metodi();
-                c.proc(a, b);
-                File.WriteAllText(@"rez.txt", Convert.ToString(c.proc(a, b)));
-                Console.WriteLine(a);
+                c.proc(vklad, vrema);
+                File.WriteAllText(@"rez.txt", Convert.ToString(c.proc(vklad, vrema)));
+                Console.WriteLine(vklad);
             }
             catch (Exception)
             {
