@@ -15,7 +15,6 @@ namespace Zadanie
                 Console.WriteLine("Введите время вклада");
                 int vrema = int.Parse(Console.ReadLine());
                 metodi c = new metodi();
-                c.proc(vklad, vrema);
                 File.WriteAllText(@"rez.txt", Convert.ToString(c.proc(vklad, vrema)));
                 Console.WriteLine(vklad);
             }
