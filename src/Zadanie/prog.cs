@@ -20,8 +20,7 @@ namespace Zadanie
             }
             catch (Exception)
             {
-                TextWriterTraceListener[] listeners = new TextWriterTraceListener[] { new TextWriterTraceListener("debug.txt") };
-                Debug.Listeners.AddRange(listeners);
+                Debug.Listeners.Add(new TextWriterTraceListener("debug.txt"));
                 Debug.WriteLine("");
                 Debug.Flush();
             }
